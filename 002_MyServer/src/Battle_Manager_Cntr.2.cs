@@ -684,12 +684,12 @@ public partial class Battle_Manager_Cntr : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts the rank countdown at TimeL seconds and ticks TimeLimitMinus every 0.01 seconds. No
-    /// CancelInvoke runs first, so calling this again while a countdown is running adds a second
-    /// ticker.
+    /// Starts the rank countdown at TimeL seconds and ticks TimeLimitMinus every 0.01 seconds. A
+    /// countdown that is already running (BattleStart runs again for every wave) is kept as it is.
     /// </summary>
     public void SetTimeLimit(float TimeL)
     {        
+        if (IsInvoking("TimeLimitMinus")) return;
         LimitTime = TimeL;
         TimeLimit.transform.Find("Txt_Value").GetComponent<Text>().text = Common.ChangeFloatTostring2(LimitTime);       
         TimeLimit.gameObject.SetActive(true);

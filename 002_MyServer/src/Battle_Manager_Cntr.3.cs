@@ -66,6 +66,7 @@ public partial class Battle_Manager_Cntr : MonoBehaviour {
 
 	//dealamount text 만들어주고 dealamount들 더해서 표시해줌
 	public void SetTotalDamage(){
+		if (IsInvoking ("TotalDamagePlus")) return;	//다음 wave 에서도 하나만 실행
 		TotalDamage.transform.Find ("Txt_Value").GetComponent<Text>().text = "0";	//0 표시
 		TotalDamage.gameObject.SetActive(true);
 

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityStandardAssets.ImageEffects;
 using DG.Tweening;
-using Backend;
 using TMPro;
 using CodeStage.AntiCheat.ObscuredTypes;
 using LitJson;

@@ -73,18 +73,16 @@ public class Common : MonoBehaviour
 
     public static string ChangeFloatTostring2(float Number)
     {
-        // Rounds up to two decimal places. The trailing "0" makes sure there are at least two
-        // digits after the '.' for the Substring below: 1.5 becomes "1.50", and 1.234 becomes
-        // "1.240" then "1.24".
-        string text = (Mathf.CeilToInt(Number * 100f) * 0.01f).ToString() + "0";
+        // Rounds up to two decimal places. A whole number is returned as it is.
+        string text = (Mathf.CeilToInt(Number * 100f) * 0.01f).ToString();
         if (text.IndexOf('.').Equals(-1))
         {
             return text;
         }
 
-        // idx + 3 keeps the point and exactly two decimals. It is only reached when the string
-        // contains '.'.
-        return text.Substring(0, text.IndexOf('.') + 3);
+        // The trailing "0" makes sure there are at least two digits after the '.': 1.5 becomes
+        // "1.50", and 1.234 becomes "1.240" then "1.24". idx + 3 keeps the point and two decimals.
+        return (text + "0").Substring(0, text.IndexOf('.') + 3);
     }
 
     public static string ChangeToMoney(double Money)

@@ -3,7 +3,7 @@ using System;using System.Collections;using System.Collections.Generic;using Sys
 	/// <summary>
 	/// Maps each enemy's Code string to the Enemy built from its XML element.
 	/// </summary>
-	private Hashtable HS_EnemyList;
+	private Hashtable HS_EnemyList = new Hashtable();
 	[HideInInspector]
 	private string[] FloorEnemyList_A;
 	private string[] FloorEnemyList_B;
@@ -40,6 +40,7 @@ using System;using System.Collections;using System.Collections.Generic;using Sys
 	{
 		// Runs in Awake so the table is filled before any Start method looks enemies up.
 		LoadEnemyXML();
+		MakeFloorEnemyList();
 	}
 	/// <summary>
 	/// Looks up an enemy loaded from the XML by its Code attribute.

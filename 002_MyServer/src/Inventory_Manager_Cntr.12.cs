@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UTIL;
 
 public partial class Inventory_Manager_Cntr : MonoBehaviour
 {

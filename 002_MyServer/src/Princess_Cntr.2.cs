@@ -24,7 +24,7 @@ public partial class Princess_Cntr : MonoBehaviour
         Slider_EXP.value = EXP;
         // Stamina uses a fixed scale of 0 to 1000.
         Slider_ST.maxValue = 1000;
-        Slider_ST.value = EXP;
+        Slider_ST.value = ST;
         Txt_Behavior.text = Behavior.ToString();
 
 
@@ -77,7 +77,7 @@ public partial class Princess_Cntr : MonoBehaviour
             Support.transform.Find("Slider_EXP").GetComponent<Slider>().maxValue = Common.getExpMaxValue(PrincessClass.LV);
             Support.transform.Find("Slider_EXP").GetComponent<Slider>().value = EXP;
             Support.transform.Find("Slider_ST").GetComponent<Slider>().maxValue = 1000;
-            // The Support stamina bar starts at 0, unlike the main ST bar, which is given EXP.
+            // The Support stamina bar starts at 0, unlike the main ST bar, which is given ST.
             Support.transform.Find("Slider_ST").GetComponent<Slider>().value = 0;
 
             // The Support menu is hidden and then populated, the same as the main menu above.

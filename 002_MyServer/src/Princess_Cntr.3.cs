@@ -4,7 +4,6 @@ using DG.Tweening;
 using TMPro;
 
 #region //--- TinyMessenger
-using Messages;
 using DarkTonic.MasterAudio;
 #endregion //---
 
@@ -234,7 +233,7 @@ public partial class Princess_Cntr : MonoBehaviour
             // left-to-right order of the icons. arrMarkPosition must have a slot for every mark
             // that can be visible at once, which is up to 18 in this block; reading an index past
             // its end throws.
-            PhygicsDamageUp_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            PhygicsDamageUp_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             // GoodMarkCount counts only the marks from PhygicsDamageUp through StaminaRegenUp2.
             // The later marks take a slot but are not counted here.
@@ -247,7 +246,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             ATKUp_Mark.gameObject.SetActive(true);
-            ATKUp_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            ATKUp_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -258,7 +257,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             ATKUp2_Mark.gameObject.SetActive(true);
-            ATKUp2_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            ATKUp2_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -269,7 +268,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             ATKUp3_Mark.gameObject.SetActive(true);
-            ATKUp3_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            ATKUp3_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -285,7 +284,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             CriticalUp_Mark.gameObject.SetActive(true);
-            CriticalUp_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            CriticalUp_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -296,7 +295,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             CriticalUp2_Mark.gameObject.SetActive(true);
-            CriticalUp2_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            CriticalUp2_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -312,7 +311,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             PhygicsDefenceUp_Mark.gameObject.SetActive(true);
-            PhygicsDefenceUp_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            PhygicsDefenceUp_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -323,7 +322,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             DEFUp_Mark.gameObject.SetActive(true);
-            DEFUp_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            DEFUp_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -347,7 +346,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             Invincible_Mark.gameObject.SetActive(true);
-            Invincible_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            Invincible_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -358,7 +357,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             StaminaRegenUp_Mark.gameObject.SetActive(true);
-            StaminaRegenUp_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            StaminaRegenUp_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -369,7 +368,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             StaminaRegenUp2_Mark.gameObject.SetActive(true);
-            StaminaRegenUp2_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            StaminaRegenUp2_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
             GoodMarkCount++;
         }
@@ -383,7 +382,7 @@ public partial class Princess_Cntr : MonoBehaviour
             // From STRegenDown onward, visible marks move MarkPositionNo but leave GoodMarkCount
             // unchanged.
             STRegenDown_Mark.gameObject.SetActive(true);
-            STRegenDown_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            STRegenDown_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
         }
 
@@ -410,7 +409,7 @@ public partial class Princess_Cntr : MonoBehaviour
         // because its visibility is only switched off in the block above.
         if( Stun_Mark.gameObject.activeSelf == true)
         {
-            Stun_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            Stun_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
         }
         if (Bleeding_Mark.fillAmount <= 0)
@@ -480,7 +479,7 @@ public partial class Princess_Cntr : MonoBehaviour
                     HP = 1;
                 }
             }
-            Bleeding_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            Bleeding_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
         }
         if (Poison_Mark.fillAmount <= 0)
@@ -540,7 +539,7 @@ public partial class Princess_Cntr : MonoBehaviour
                     HP = 1;
                 }
             }
-            Poison_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            Poison_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
         }
         if (Concentration_Mark.fillAmount <= 0)
@@ -550,7 +549,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             Concentration_Mark.gameObject.SetActive(true);
-            Concentration_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            Concentration_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
         }
         if (Concentration2_Mark.fillAmount <= 0)
@@ -560,7 +559,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             Concentration2_Mark.gameObject.SetActive(true);
-            Concentration2_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            Concentration2_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
         }
 
@@ -571,7 +570,7 @@ public partial class Princess_Cntr : MonoBehaviour
         else
         {
             ATKDown_Mark.gameObject.SetActive(true);
-            ATKDown_Mark.transform.localPosition = arrMarkPosition[MarkPositionNo];
+            ATKDown_Mark.transform.localPosition = (Vector3)arrMarkPosition[MarkPositionNo];
             MarkPositionNo++;
         }
         #endregion // Status_Mark_3
@@ -682,7 +681,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("PhygicsDamageUp_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("PhygicsDamageUp_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("PhygicsDamageUp_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (ATKUp_Mark.fillAmount <= 0)
@@ -692,7 +691,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("ATKUp_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("ATKUp_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("ATKUp_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (ATKUp2_Mark.fillAmount <= 0)
@@ -702,7 +701,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("ATKUp2_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("ATKUp2_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("ATKUp2_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (ATKUp3_Mark.fillAmount <= 0)
@@ -712,7 +711,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("ATKUp3_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("ATKUp3_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("ATKUp3_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (CriticalUp_Mark.fillAmount <= 0)
@@ -722,7 +721,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("CriticalUp_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("CriticalUp_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("CriticalUp_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (CriticalUp2_Mark.fillAmount <= 0)
@@ -732,7 +731,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("CriticalUp2_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("CriticalUp2_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("CriticalUp2_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (PhygicsDefenceUp_Mark.fillAmount <= 0)
@@ -742,7 +741,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("PhygicsDefenceUp_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("PhygicsDefenceUp_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("PhygicsDefenceUp_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (DEFUp_Mark.fillAmount <= 0)
@@ -752,7 +751,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("DEFUp_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("DEFUp_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("DEFUp_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (DEFDown_Mark.fillAmount <= 0)
@@ -762,7 +761,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("DEFDown_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("DEFDown_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("DEFDown_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (DEFDown2_Mark.fillAmount <= 0)
@@ -772,7 +771,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("DEFDown2_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("DEFDown2_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("DEFDown2_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
 
@@ -783,7 +782,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("Invincible_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("Invincible_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("Invincible_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (StaminaRegenUp_Mark.fillAmount <= 0)
@@ -793,7 +792,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("StaminaRegenUp_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("StaminaRegenUp_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("StaminaRegenUp_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (StaminaRegenUp2_Mark.fillAmount <= 0)
@@ -803,7 +802,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("StaminaRegenUp2_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("StaminaRegenUp2_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("StaminaRegenUp2_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (STRegenDown_Mark.fillAmount <= 0)
@@ -813,7 +812,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("STRegenDown_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("STRegenDown_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("STRegenDown_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (Stun_Mark.fillAmount <= 0)
@@ -823,7 +822,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("Stun_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("Stun_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("Stun_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (Bleeding_Mark.fillAmount <= 0)
@@ -848,7 +847,7 @@ public partial class Princess_Cntr : MonoBehaviour
                     arr.Add(CanvasPad);
                     Damage_Value_Manager.SendMessage("CallDamageValue", arr);
                 }
-                Support.transform.Find("Status_Mark").Find("Bleeding_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("Bleeding_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (Poison_Mark.fillAmount <= 0)
@@ -868,7 +867,7 @@ public partial class Princess_Cntr : MonoBehaviour
                     arr.Add(CanvasPad);
                     Damage_Value_Manager.SendMessage("CallDamageValue", arr);
                 }
-                Support.transform.Find("Status_Mark").Find("Poison_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("Poison_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
 
@@ -879,7 +878,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("Concentration_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("Concentration_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("Concentration_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             if (Concentration2_Mark.fillAmount <= 0)
@@ -889,7 +888,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Support.transform.Find("Status_Mark").Find("Concentration2_Mark").gameObject.SetActive(true);
-                Support.transform.Find("Status_Mark").Find("Concentration2_Mark").localPosition = arrSupportMarkPosition[SupportMarkPositionNo];
+                Support.transform.Find("Status_Mark").Find("Concentration2_Mark").localPosition = (Vector3)arrSupportMarkPosition[SupportMarkPositionNo];
                 SupportMarkPositionNo++;
             }
             #endregion // Status_Mark_2
@@ -940,7 +939,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("PhygicsDamageUp_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("PhygicsDamageUp_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("PhygicsDamageUp_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (ATKUp_Mark.fillAmount <= 0)
@@ -950,7 +949,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("ATKUp_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("ATKUp_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("ATKUp_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (ATKUp2_Mark.fillAmount <= 0)
@@ -960,7 +959,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("ATKUp2_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("ATKUp2_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("ATKUp2_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (ATKUp3_Mark.fillAmount <= 0)
@@ -970,7 +969,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("ATKUp3_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("ATKUp3_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("ATKUp3_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (CriticalUp_Mark.fillAmount <= 0)
@@ -980,7 +979,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("CriticalUp_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("CriticalUp_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("CriticalUp_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (CriticalUp2_Mark.fillAmount <= 0)
@@ -990,7 +989,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("CriticalUp2_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("CriticalUp2_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("CriticalUp2_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (PhygicsDefenceUp_Mark.fillAmount <= 0)
@@ -1000,7 +999,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("PhygicsDefenceUp_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("PhygicsDefenceUp_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("PhygicsDefenceUp_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (DEFUp_Mark.fillAmount <= 0)
@@ -1010,7 +1009,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("DEFUp_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("DEFUp_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("DEFUp_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (DEFDown_Mark.fillAmount <= 0)
@@ -1020,7 +1019,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("DEFDown_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("DEFDown_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("DEFDown_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (DEFDown2_Mark.fillAmount <= 0)
@@ -1030,7 +1029,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("DEFDown2_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("DEFDown2_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("DEFDown2_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (Invincible_Mark.fillAmount <= 0)
@@ -1040,7 +1039,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("Invincible_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("Invincible_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("Invincible_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (StaminaRegenUp_Mark.fillAmount <= 0)
@@ -1050,7 +1049,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("StaminaRegenUp_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("StaminaRegenUp_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("StaminaRegenUp_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (StaminaRegenUp2_Mark.fillAmount <= 0)
@@ -1060,7 +1059,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("StaminaRegenUp2_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("StaminaRegenUp2_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("StaminaRegenUp2_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (STRegenDown_Mark.fillAmount <= 0)
@@ -1070,7 +1069,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("STRegenDown_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("STRegenDown_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("STRegenDown_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (Stun_Mark.fillAmount <= 0)
@@ -1080,7 +1079,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("Stun_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("Stun_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("Stun_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (Bleeding_Mark.fillAmount <= 0)
@@ -1102,7 +1101,7 @@ public partial class Princess_Cntr : MonoBehaviour
                     arr.Add(CanvasPad);
                     Damage_Value_Manager.SendMessage("CallDamageValue", arr);
                 }
-                Tager.transform.Find("Status_Mark").Find("Bleeding_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("Bleeding_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (Poison_Mark.fillAmount <= 0)
@@ -1122,7 +1121,7 @@ public partial class Princess_Cntr : MonoBehaviour
                     arr.Add(CanvasPad);
                     Damage_Value_Manager.SendMessage("CallDamageValue", arr);
                 }
-                Tager.transform.Find("Status_Mark").Find("Poison_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("Poison_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (Concentration_Mark.fillAmount <= 0)
@@ -1132,7 +1131,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("Concentration_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("Concentration_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("Concentration_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             if (Concentration2_Mark.fillAmount <= 0)
@@ -1142,7 +1141,7 @@ public partial class Princess_Cntr : MonoBehaviour
             else
             {
                 Tager.transform.Find("Status_Mark").Find("Concentration2_Mark").gameObject.SetActive(true);
-                Tager.transform.Find("Status_Mark").Find("Concentration2_Mark").localPosition = arrTagerMarkPosition[TagerMarkPositionNo];
+                Tager.transform.Find("Status_Mark").Find("Concentration2_Mark").localPosition = (Vector3)arrTagerMarkPosition[TagerMarkPositionNo];
                 TagerMarkPositionNo++;
             }
             #endregion // Status_Mark_2

@@ -14,7 +14,7 @@ using UnityStandardAssets.ImageEffects;
 /// lives in ObscuredPrefs keys such as "DungeonType", "SelectedChapter", "Rank_Dungeon_Mode" and
 /// "Multy_Count".
 /// </summary>
-public class Select_Manager_Cntr : MonoBehaviour {
+public partial class Select_Manager_Cntr : MonoBehaviour {
     GameObject MainCamera;
 
     GameObject Sound_Manager;
@@ -101,6 +101,7 @@ public class Select_Manager_Cntr : MonoBehaviour {
     public void ConfirmYes() {
         switch (OpenedWindowType) {
             case "SelectStartPrincess":
+                StartWithSelectedPrincess();
                 break;
             case "SelectDungeon":
                 SelectMap.SetActive(false);
@@ -128,6 +129,8 @@ public class Select_Manager_Cntr : MonoBehaviour {
         UI_Sound_Manager.SendMessage("CallClip", arr);
         switch (OpenedWindowType) {
             case "SelectStartPrincess":
+                CanvasSelect.transform.Find("Confirm").gameObject.SetActive(false);
+                SelectedPrincessType = string.Empty;
                 break;
             case "SelectDungeon":
                 CanvasSelect.transform.Find("Confirm").gameObject.SetActive(false);
@@ -829,7 +832,7 @@ public class Select_Manager_Cntr : MonoBehaviour {
     /// <summary>
     /// With "N" this only reapplies the saved multiplier; otherwise it steps the multiplier up,
     /// wrapping past Max_Multy_Count back to 1. For example, with a maximum of 3 the sequence is 1,
-    /// 2, 3, 1. Nothing happens when no dungeon or "UNLIMITED" is selected.
+    /// 2, 3, 1. A fresh save's 0 becomes 1. Nothing happens when no dungeon or "UNLIMITED" is selected.
     /// </summary>
     public void Multy(string Plus_YN = "Y") {
         if (ObscuredPrefs.GetString("DungeonType") != string.Empty && ObscuredPrefs.GetString("DungeonType") != "UNLIMITED") {
@@ -840,7 +843,7 @@ public class Select_Manager_Cntr : MonoBehaviour {
             if (Plus_YN != "N") {
                 Cnt = ObscuredPrefs.GetInt("Multy_Count") + 1;
             }
-            if (Cnt > Data_Manager_Cntr.Max_Multy_Count) {
+            if (Cnt > Data_Manager_Cntr.Max_Multy_Count || Cnt < 1) {
                 Cnt = 1;
             }
             ObscuredPrefs.SetInt("Multy_Count", Cnt);

@@ -466,7 +466,7 @@ public class TeamControl_Manager_Cntr : MonoBehaviour {
         {
             // The number passed to getSkillBehaviorCount is the skill index. Here it is 0 for
             // basic and targeted attacks, 1, 2 or 3 for the other skills, and 4 for the power
-            // shot.
+            // shot and CriticalUp.
             case "AttackTargetEnemy":
                 //행동력이 부족해서 공격하지 못하는 경우
                 if (GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Behavior < Common.getSkillBehaviorCount(GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Princess_Type, 0, "int"))
@@ -506,7 +506,7 @@ public class TeamControl_Manager_Cntr : MonoBehaviour {
                 break;
             case "RemoveBuff":
                 //행동력이 부족해서 공격하지 못하는 경우
-                if (GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Behavior < Common.getSkillBehaviorCount(GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Princess_Type, 1, "int"))
+                if (GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Behavior < Common.getSkillBehaviorCount(GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Princess_Type, 3, "int"))
                 {
                     return;
                 }
@@ -549,6 +549,13 @@ public class TeamControl_Manager_Cntr : MonoBehaviour {
             case "TargetRecovery":
                 //행동력이 부족해서 공격하지 못하는 경우
                 if (GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Behavior < Common.getSkillBehaviorCount(GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Princess_Type, 2, "int"))
+                {
+                    return;
+                }
+                break;
+            case "CriticalUp":
+                //행동력이 부족해서 공격하지 못하는 경우
+                if (GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Behavior < Common.getSkillBehaviorCount(GameObject.Find("Princess_" + Selected_Princess_No).GetComponent<Princess_Cntr>().Princess_Type, 4, "int"))
                 {
                     return;
                 }

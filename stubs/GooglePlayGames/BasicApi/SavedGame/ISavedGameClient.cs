@@ -1,0 +1,12 @@
+// Stand-in for the Google Play Games plugin's ISavedGameClient: open, commit and read saved games.
+using System;
+
+namespace GooglePlayGames.BasicApi.SavedGame
+{
+	public interface ISavedGameClient
+	{
+		void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
+		void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
+		void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback);
+	}
+}
