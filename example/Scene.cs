@@ -5,7 +5,7 @@
 // managers, and runs Awake/OnEnable for all of them together, as a scene load does.
 //
 // Scenes/*.txt: "[Name]" starts a scene ("*" lines go into every scene) or, with a "Prefab/..." name,
-// a prefab that Resources.Load gives. Each line is "path|Component,Component"; a path may expand
+// a prefab that Resources.Load gives, whose lines start with the prefab's own root name. Each line is "path|Component,Component"; a path may expand
 // "{1..5}" and "{A,B}"; a leading "-" leaves the object inactive, "#tag" after the path sets a tag.
 using System;
 using System.Collections.Generic;
@@ -30,7 +30,12 @@ public static class Scene
 			foreach (string prefab in sections.Keys.Where(k => k.StartsWith("Prefab/")))
 			{
 				GameObject root = null;
-				foreach (string line in sections[prefab]) root = root ?? Build(null, line, true);
+				foreach (string line in sections[prefab])
+				{
+					Transform made = Build(prefab, line).transform;
+					while (made.parent != null) made = made.parent;
+					root = root ?? made.gameObject;
+				}
 				Resources.Register(prefab, root);
 			}
 		});
@@ -57,7 +62,7 @@ public static class Scene
 		return Resources.FindObjectsOfTypeAll<GameObject>().Where(g => g.transform.parent == null);
 	}
 
-	static GameObject Build(GameObject prefabRoot, string line, bool prefab = false)
+	static GameObject Build(string prefab, string line)
 	{
 		bool active = !line.StartsWith("-");
 		string[] parts = line.TrimStart('-').Split('|');
@@ -85,13 +90,13 @@ public static class Scene
 
 	static readonly Dictionary<string, GameObject> made = new Dictionary<string, GameObject>();
 
-	static GameObject Make(string path, bool prefab)
+	static GameObject Make(string path, string prefab)
 	{
-		string key = (prefab ? "prefab:" : "") + path;
+		string key = prefab + ":" + path;
 		if (made.TryGetValue(key, out GameObject found) && found != null) return found;
 		int slash = path.LastIndexOf('/');
 		GameObject parent = slash < 0 ? null : Make(path.Substring(0, slash), prefab);
-		GameObject go = prefab && parent == null ? Resources.NewPrefab(path) : new GameObject(path.Substring(slash + 1));
+		GameObject go = prefab != null && parent == null ? Resources.NewPrefab(path) : new GameObject(path.Substring(slash + 1));
 		if (parent != null) go.transform.SetParent(parent.transform, false);
 		made[key] = go;
 		return go;
