@@ -471,6 +471,8 @@ public partial class Princess_Cntr : MonoBehaviour
             CancelInvoke("ChangeColorWhite");
             ChangeColor(Color.gray);
 
+            // A heroine that is down keeps no marks, so bleeding and poison stop with her.
+            ResetStatusMark();
             this.transform.Find("CanvasUI").Find("Menu").gameObject.SetActive(false);
 
             switch (Princess_No)
