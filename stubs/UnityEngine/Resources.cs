@@ -128,6 +128,9 @@ namespace UnityEngine
 		static Object Placeholder(string path, Type type)
 		{
 			string name = path.Substring(path.LastIndexOf('/') + 1);
+			// A folder path (nothing after the last '/') names no asset: Unity answers null.
+			if (name.Length == 0)
+				return null;
 			if (type == typeof(Object) || type == typeof(GameObject))
 				return new GameObject(name, true, false);
 			if (type.IsAbstract || typeof(Component).IsAssignableFrom(type) || type == typeof(TextAsset)
