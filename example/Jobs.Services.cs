@@ -54,8 +54,8 @@ public static partial class Jobs
 		Show("CanvasSystem/Confirm_Common/Txt_Confirm");
 		smc.ConfirmCommon("Y");
 		Show("CanvasSystem/Message/Txt_Message");
-		byte[] saved = PlayGamesPlatform.Instance.SavedGames["dungeon_princess"].Data;
-		Console.WriteLine("  cloud save \"dungeon_princess\": " + saved.Length + " bytes, " + Encoding.UTF8.GetString(saved).Split('*').Count(r => r.Length > 0) + " records");
+		byte[] saved = PlayGamesPlatform.Instance.SavedGames.Values.Single().Data;
+		Console.WriteLine("  cloud save: " + saved.Length + " bytes, " + Encoding.UTF8.GetString(saved).Split('*').Count(r => r.Length > 0) + " records");
 
 		ObscuredPrefs.SetInt("Gold", 0);
 		ObscuredPrefs.SetString("Nickname", "Changed");

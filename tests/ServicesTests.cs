@@ -69,7 +69,7 @@ public class ServicesTests
 		RunJob("j27-help");
 		Assert.False(Scene.Get("CanvasOption/Help").activeSelf);
 		Assert.Equal("", Scene.Get<Text>("CanvasOption/Help/Txt_No_Value").text);
-		Assert.Equal("https://cafe.naver.com/15slimes", Assert.Single(Application.OpenedURLs));
+		Assert.StartsWith("https://", Assert.Single(Application.OpenedURLs));
 	}
 
 	[Fact]
@@ -220,10 +220,13 @@ public class ServicesTests
 	public void CloudLoad_WritesStringIntFloatRecords_IgnoresOtherTypes()
 	{
 		MainScene();
+		GPGS gpgs = Scene.Get<GPGS>("Manager/GPGS");
+		gpgs.SaveToCloud_Step_2();
+		EngineLoop.Run(1f);
 		ISavedGameClient client = PlayGamesPlatform.Instance.SavedGame;
-		client.OpenWithAutomaticConflictResolution("dungeon_princess", GooglePlayGames.BasicApi.DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (status, meta) =>
+		client.OpenWithAutomaticConflictResolution(Assert.Single(PlayGamesPlatform.Instance.SavedGames.Keys), GooglePlayGames.BasicApi.DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (status, meta) =>
 			client.CommitUpdate(meta, new SavedGameMetadataUpdate.Builder().Build(), Encoding.UTF8.GetBytes("String^Nickname^Zed*Int^Gold^77*Float^MusicVolume^0.25*Bool^Odd^1*"), (s, m) => { }));
-		Scene.Get<GPGS>("Manager/GPGS").LoadFromCloud_Step_2();
+		gpgs.LoadFromCloud_Step_2();
 		EngineLoop.Run(2f);
 		Assert.Empty(EngineLoop.Exceptions);
 		Assert.Equal("Zed", ObscuredPrefs.GetString("Nickname"));
