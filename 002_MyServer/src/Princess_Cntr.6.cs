@@ -1322,7 +1322,7 @@ public partial class Princess_Cntr : MonoBehaviour
             // L skill 1: a cold wind through every enemy in ten blows, 100% in all.
             case "ColdWind":
                 CallClip("Ice");
-                CallAniAt("Ani_ColdWind", PositionPoint.transform.Find("PositionPoint_Enemy_2").position, new Vector3(2, 2, 0), new Vector3(0, 0, 0), null);
+                CallAniAt("Ani_ColdWind", PositionPoint.transform.Find("PositionPoint_Enemy_2").position, new Vector3(2, 2, 0), new Vector3(0, 0, 0), PositionPoint.transform.Find("PositionPoint_Enemy_2").gameObject);
                 for (int i = 0; i < 10; i++)
                 {
                     AttackAllEnemy("Normal", getSkillPower(2, 100f, 10), getSkillLevel(2));
