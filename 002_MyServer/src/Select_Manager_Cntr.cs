@@ -174,9 +174,9 @@ public partial class Select_Manager_Cntr : MonoBehaviour {
         Singleton<MemoryManager>.Instance.OnMemoryClear();
         RemoveReward();
 
-        // Shows the saved multiplier. Multy("N") then does nothing useful because "DungeonType"
+        // Shows the saved multiplier (a fresh save's 0 as 1). Multy("N") then does nothing useful because "DungeonType"
         // was just deleted and is empty.
-        SelectMap.transform.Find("MapInfo").Find("Button_Multy").Find("Txt_Multy").GetComponent<Text>().text = "X" + ObscuredPrefs.GetInt("Multy_Count").ToString();
+        SelectMap.transform.Find("MapInfo").Find("Button_Multy").Find("Txt_Multy").GetComponent<Text>().text = "X" + Mathf.Max(1, ObscuredPrefs.GetInt("Multy_Count")).ToString();
         Multy("N");
     }
 

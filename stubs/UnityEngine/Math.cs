@@ -79,6 +79,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
+		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 	}
 }
