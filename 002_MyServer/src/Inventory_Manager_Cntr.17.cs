@@ -158,31 +158,23 @@ public partial class Inventory_Manager_Cntr : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Second step of discarding a reward shown in the item info window, like ThrowItem_Step_2: the
-	/// item turns into UpgradeLevel + 1 stones of its set, its record is deleted and its "Reward"
-	/// objects are removed. A deleted dungeon reward is rolled again by Item_Manager_Cntr.
+	/// Second step of discarding a reward shown in the item info window: ThrowItem_Step_2 turns the
+	/// item into UpgradeLevel + 1 stones of its set and deletes its record; the reward's objects,
+	/// tagged "Reward" rather than "Item", are removed here. A deleted dungeon reward is rolled again
+	/// by Item_Manager_Cntr.
 	/// </summary>
 	public void ThrowItem_Reward_Step_2()
 	{
-		arr.Clear();
-		arr.Add("Trash");
-		UI_Sound_Manager.SendMessage("CallClip", arr);
-
-		CanvasItemInfo.transform.Find("ItemInfoWindow").gameObject.SetActive(false);
-
-		Item RewardItem = ItemInfoSlot.GetComponent<Slot_Cntr>().GetItemInfo();
-		ObscuredPrefs.SetInt("Material_Count_" + RewardItem.SetNo, ObscuredPrefs.GetInt("Material_Count_" + RewardItem.SetNo) + ((RewardItem.UpgradeLevel + 1) * 1));
-		ObscuredPrefs.DeleteKey(ItemInfoSlot.GetComponent<Slot_Cntr>().SlotName);
+		GameObject RewardSlot = ItemInfoSlot;
+		ThrowItem_Step_2();
 
 		GameObject[] RewardItems = GameObject.FindGameObjectsWithTag("Reward");
 		for (int i = 0; i < RewardItems.Length; i++)
 		{
-			if (RewardItems[i].GetComponent<Item_Cntr>().Slot.Equals(ItemInfoSlot))
+			if (RewardItems[i].GetComponent<Item_Cntr>().Slot.Equals(RewardSlot))
 			{
 				Destroy(RewardItems[i]);
 			}
 		}
-
-		ItemInfoSlot = null;
 	}
 }
