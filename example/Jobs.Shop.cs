@@ -52,12 +52,11 @@ public static partial class Jobs
 		// The set's armour pieces (odd sets have helmet, armour, gloves, boots; even ones belt, coat,
 		// necklace, ring), each worn in the slot of its type.
 		var list = Scene.Get<Item_Manager_Cntr>("Manager/Item_Manager").HS_ItemList;
-		foreach (string part in new[] { "helmet", "armor", "gloves", "boots", "belt", "coat", "necklace", "ring" }
-			.Select(x => "Set" + Common.ChangeToStringNumber(set, 2) + "_" + x).Where(list.ContainsKey).Take(pieces))
-		{
-			Item piece = (Item)list[part];
-			ObscuredPrefs.SetString("InvPrincess" + piece.Type1 + "_1_A", ShopRecord(piece.Code, piece.SetNo, piece.Type1, piece.Class, piece.Value));
-		}
+		Item[] parts = new[] { "helmet", "armor", "gloves", "boots", "belt", "coat", "necklace", "ring" }
+			.Select(x => "Set" + Common.ChangeToStringNumber(set, 2) + "_" + x).Where(list.ContainsKey).Select(x => (Item)list[x]).ToArray();
+		// With no piece worn, one piece lies in the inventory to open the set window from.
+		foreach (Item piece in parts.Take(Math.Max(pieces, 1)))
+			ObscuredPrefs.SetString(pieces == 0 ? "Inv_1" : "InvPrincess" + piece.Type1 + "_1_A", ShopRecord(piece.Code, piece.SetNo, piece.Type1, piece.Class, piece.Value));
 		Inventory_Manager_Cntr im = ShopIM();
 		im.OpenPrincessStatus("A");
 		im.Button_Click_OpenSetApplyInfoWindow();
@@ -66,10 +65,9 @@ public static partial class Jobs
 			Show("CanvasInv/InvSetInfo/Txt_SetInfo_Title_" + i);
 			Show("CanvasInv/InvSetInfo/Txt_SetInfo_Value_" + i);
 		}
-		// The set-info button of a worn piece's info window. Nothing in the code sets
-		// SelectedMaterialNo (survey G7 slip 3), so the example gives it the piece's set.
-		ShopItem(GameObject.FindGameObjectsWithTag("Item").Select(g => g.GetComponent<Item_Cntr>().SlotName).First(n => n.StartsWith("InvPrincess"))).OpenItemInfoWindow("Item");
-		im.SelectedMaterialNo = set;
+		// The set-info button of a worn piece's info window.
+		if (pieces == 0) im.OpenInventory();
+		ShopItem(pieces == 0 ? "Inv_1" : GameObject.FindGameObjectsWithTag("Item").Select(g => g.GetComponent<Item_Cntr>().SlotName).First(n => n.StartsWith("InvPrincess"))).OpenItemInfoWindow("Item");
 		im.ShowSetItemInfoForItemInven();
 		Show("CanvasItemInfo/SetInfoWindow/SetInfo/Txt_ItemSet_Title");
 		for (int i = 1; i <= 4; i++) Show("CanvasItemInfo/SetInfoWindow/SetEffectInfo/Txt_SetEffect_Value_" + i);

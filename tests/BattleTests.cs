@@ -262,6 +262,22 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void LostRankBattleStaysLostWhenTheClockRunsOut()
+	{
+		EngineLoop.Reset();
+		ObscuredPrefs.SetInt("Rank_Dungeon_Mode", 1);
+		Battle_Manager_Cntr bm = Jobs.StartBattle("A");
+		bm.Princess_1_DealAmount = 777;
+		P(1).Hurt(Hit(0, "Y"));
+		EngineLoop.Run(35f);
+		Assert.Equal("Lose", bm.BattleWinOrLoss);
+		Assert.Equal(Lang("BATTLE_RESULT_FAIL"), Text("CanvasResult/DungeonResultWindow/Result/Txt_Title"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("DungeonClearCount_A"));
+		Assert.Equal(10, ObscuredPrefs.GetInt("Day"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("Max_Damage_Mode_1"));
+	}
+
+	[Fact]
 	public void RefusedBuffDoesNotLockTheTeam()
 	{
 		Battle();

@@ -50,6 +50,7 @@ public class ShopTests
 		Assert.Equal(items.GetSetApplyText("05", 2), Text("CanvasInv/InvSetInfo/Txt_SetInfo_Value_1"));
 		Assert.Equal(items.GetSetApplyText("05", 3), Text("CanvasInv/InvSetInfo/Txt_SetInfo_Value_2"));
 		Assert.False(Scene.Get("CanvasInv/InvSetInfo/Txt_SetInfo_Value_3").activeSelf);
+		Assert.Equal(Lang("SET_SHORT_FIRST_NAME_05") + " " + Lang("SET"), Text("CanvasItemInfo/SetInfoWindow/SetInfo/Txt_ItemSet_Title"));
 		Assert.Equal(items.GetSetApplyText("05", 5), Text("CanvasItemInfo/SetInfoWindow/SetEffectInfo/Txt_SetEffect_Value_4"));
 		Assert.True(Scene.Get("CanvasItemInfo/SetInfoWindow").activeSelf);
 	}

@@ -193,6 +193,7 @@ public partial class Battle_Manager_Cntr : MonoBehaviour {
 	//외부적인 이유 때문에 전투 종료
 	public void BattleEnd(){
 		CancelInvoke ("PotionBuffTimeMinus");
+		CancelInvoke ("TimeLimitMinus");
 		BattleEndTime = DateTime.Now;
 		StartCoroutine("IE_ShowResult","Lose");
 	}

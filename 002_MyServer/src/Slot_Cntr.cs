@@ -640,6 +640,7 @@ public class Slot_Cntr : MonoBehaviour {
 				ItemInfoWindow.transform.Find( "Button_SetInfo" ).gameObject.SetActive( false ) ; 
 			} else { 				
 				ItemInfoWindow.transform.Find( "Button_SetInfo" ).gameObject.SetActive( true ) ; 
+				Inventory_Manager.GetComponent< Inventory_Manager_Cntr >().SelectedMaterialNo = NewItem.SetNo ; 
 			}
 			# endregion  
 			
