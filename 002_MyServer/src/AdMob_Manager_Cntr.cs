@@ -1,3 +1,11 @@
+// Which parts of this class stand in for the ad service and which are the game's own:
+// - Ad service stand-in (load, show, finish): the load in ReadyAdMob_Reward, and the lines marked
+//   "Stand-in ad" in ShowAdMob_Reward and ShowAdMob_Screen, where the ad is shown and finishes
+//   (or closes) at once.
+// - The game's own checks: a rewarded ad is shown only once loaded and is used up by showing
+//   (RewardReady_YN), its reward is granted once and the offer taken away (RewardType,
+//   AdMob_Reward_Finished), and the full-screen ad only in the free version without No-AD
+//   (ShowAdMob_Screen).
 using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
 

@@ -90,11 +90,8 @@ public class Item_Manager_Cntr : MonoBehaviour
 					temp.SetNo = int.Parse(node.GetAttribute("SetNo"));
 					temp.Name = node.GetAttribute("Name");
 					temp.Type1 = node.GetAttribute("Type1");
-					temp.Type2 = node.GetAttribute("Type2");
-					temp.Type3 = node.GetAttribute("Type3");
 					temp.Class = node.GetAttribute("Class");
 					temp.Value = int.Parse(node.GetAttribute("Value"));
-					temp.Desc = node.GetAttribute("Desc");
 					HS_ItemList.Add(temp.Code, temp);
 					break;
 			}
@@ -124,12 +121,9 @@ public class Item_Manager_Cntr : MonoBehaviour
 		NewItem.SetNo = Template.SetNo;
 		NewItem.Name = Common.getSetItemFirstName(Common.ChangeToStringNumber(Template.SetNo, 2)) + " " + LC.GetText(Template.Name);
 		NewItem.Type1 = Template.Type1;
-		NewItem.Type2 = Template.Type2;
-		NewItem.Type3 = Template.Type3;
 		NewItem.Class = Template.Class;
 		NewItem.Value = Template.Value;
 		NewItem.UpgradeValue = 0;
-		NewItem.Desc = Template.Desc;
 		NewItem.Lock_YN = "N";
 		NewItem.New_YN = "Y";
 		NewItem.UpgradeLevel = 0;

@@ -1,36 +1,12 @@
 // Stand-in for the parts of Anti-Cheat Toolkit that the game only imports (using CodeStage,
-// CodeStage.AntiCheat, .Common, .Storage, .Storage.Caching, .Utils) and never uses: each namespace
-// holds one plain type of the toolkit so that the using directives compile. No project line calls them.
-
-namespace CodeStage
-{
-	// Imported only (Inventory_Manager_Cntr.3.cs).
-	public static class CodeStageInfo
-	{
-	}
-}
-
-namespace CodeStage.AntiCheat
-{
-	// Imported only (Inventory_Manager_Cntr.3.cs).
-	public static class ACTk
-	{
-	}
-}
+// CodeStage.AntiCheat, .Common, .Storage, .Storage.Caching, .Utils) and never uses: the innermost
+// namespaces hold one plain type of the toolkit so that the using directives compile, and the
+// outer ones exist through them. No project line calls them.
 
 namespace CodeStage.AntiCheat.Common
 {
 	// Imported only (Title_Manager_Cntr.cs, Inventory_Manager_Cntr.3.cs).
 	public static class ACTkConstants
-	{
-	}
-}
-
-namespace CodeStage.AntiCheat.Storage
-{
-	// Imported only (Title_Manager_Cntr.cs, Inventory_Manager_Cntr.3.cs); the game's prefs come from
-	// CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.
-	public static class ObscuredFilePrefs
 	{
 	}
 }

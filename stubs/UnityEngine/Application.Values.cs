@@ -8,9 +8,7 @@ namespace UnityEngine
 {
 	public enum ApplicationSandboxType
 	{
-		Unknown = 0,
 		NotSandboxed = 1,
-		Sandboxed = 2,
 		SandboxBroken = 3
 	}
 

@@ -156,7 +156,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Destroys every object, empties Resources' registrations, sets the clock to 0 and
 		/// timeScale to 1, forgets the scene name and the caught exceptions, then raises Resetting
-		/// (PlayerPrefs and the other stand-ins clear themselves there).
+		/// (the stand-ins that keep state clear themselves there).
 		/// </summary>
 		public static void Reset()
 		{

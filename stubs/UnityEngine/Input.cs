@@ -7,7 +7,6 @@ namespace UnityEngine
 {
 	public enum KeyCode
 	{
-		None = 0,
 		Escape = 27
 	}
 

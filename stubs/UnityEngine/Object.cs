@@ -48,11 +48,6 @@ namespace UnityEngine
 			return !(x == y);
 		}
 
-		public static implicit operator bool(Object exists)
-		{
-			return !IsNull(exists);
-		}
-
 		// ---- Destroy -------------------------------------------------------------------------
 
 		/// <summary>Destroys the object at the end of the current frame (EngineLoop.Frame).</summary>

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Time: the simulated clock that EngineLoop.Frame advances by
-// EngineLoop.FrameTime each frame. time/deltaTime follow timeScale; the unscaled values and
-// realtimeSinceStartup do not (here "real" time is the simulated unscaled time, so runs repeat).
+// EngineLoop.FrameTime each frame. deltaTime follows timeScale; unscaledTime does not. The scaled
+// time s_Time runs the engine's waits and Invokes.
 namespace UnityEngine
 {
 	public static class Time
@@ -8,14 +8,10 @@ namespace UnityEngine
 		internal static double s_Time;
 		internal static double s_UnscaledTime;
 		static float s_DeltaTime;
-		static float s_UnscaledDeltaTime;
 		static float s_TimeScale = 1f;
 
-		public static float time { get { return (float)s_Time; } }
 		public static float deltaTime { get { return s_DeltaTime; } }
 		public static float unscaledTime { get { return (float)s_UnscaledTime; } }
-		public static float unscaledDeltaTime { get { return s_UnscaledDeltaTime; } }
-		public static float realtimeSinceStartup { get { return (float)s_UnscaledTime; } }
 
 		public static float timeScale
 		{
@@ -25,7 +21,6 @@ namespace UnityEngine
 
 		internal static void Advance(float frameTime)
 		{
-			s_UnscaledDeltaTime = frameTime;
 			s_DeltaTime = frameTime * s_TimeScale;
 			s_UnscaledTime += frameTime;
 			s_Time += (double)frameTime * s_TimeScale;
@@ -36,7 +31,6 @@ namespace UnityEngine
 			s_Time = 0;
 			s_UnscaledTime = 0;
 			s_DeltaTime = 0f;
-			s_UnscaledDeltaTime = 0f;
 			s_TimeScale = 1f;
 		}
 	}

@@ -1,14 +1,8 @@
-// Stand-in for the Google Play Games plugin's ISavedGameMetadata: what is known of a saved game.
-using System;
-
+// Stand-in for the Google Play Games plugin's ISavedGameMetadata: a saved game as the client hands
+// it back. The game reads none of its properties, only passes it on to the client.
 namespace GooglePlayGames.BasicApi.SavedGame
 {
 	public interface ISavedGameMetadata
 	{
-		bool IsOpen { get; }
-		string Filename { get; }
-		string Description { get; }
-		TimeSpan TotalTimePlayed { get; }
-		DateTime LastModifiedTimestamp { get; }
 	}
 }

@@ -1,7 +1,6 @@
 // Stand-in for the Google Play Games plugin's saved-game client: saved games are kept in memory by
-// name. Opening creates an empty one the first time; a commit stores the bytes, applies the metadata
-// update and closes the game; reading needs an open game. Every call needs a signed-in player and
-// answers at once.
+// name. Opening creates an empty one the first time; a commit stores the bytes and closes the game;
+// reading needs an open game. Every call needs a signed-in player and answers at once.
 using System;
 using System.Collections.Generic;
 
@@ -32,7 +31,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
 			}
 			if (!SavedGames.TryGetValue(filename, out StoredSavedGame game))
 			{
-				game = new StoredSavedGame { Filename = filename, Description = string.Empty, LastModifiedTimestamp = DateTime.Now };
+				game = new StoredSavedGame { Filename = filename };
 				SavedGames[filename] = game;
 			}
 			game.IsOpen = true;
@@ -62,11 +61,6 @@ namespace GooglePlayGames.BasicApi.SavedGame
 				return;
 			}
 			game.Data = (byte[])updatedBinaryData.Clone();
-			if (updateForMetadata.UpdatedDescription != null)
-				game.Description = updateForMetadata.UpdatedDescription;
-			if (updateForMetadata.UpdatedPlayedTime.HasValue)
-				game.TotalTimePlayed = updateForMetadata.UpdatedPlayedTime.Value;
-			game.LastModifiedTimestamp = DateTime.Now;
 			game.IsOpen = false;
 			callback(SavedGameRequestStatus.Success, game);
 		}
