@@ -335,8 +335,8 @@ public static partial class Jobs
 		Console.WriteLine("  " + what + " answered " + (answer.IsSuccess() ? "success: " + body.ToJson() : "refusal: " + answer.ToString().Replace("\n", ", ")));
 	}
 
-	/// <summary>Runs the loop and prints the scene the game loaded meanwhile, if any.</summary>
-	static void SvcSceneLoad(float seconds)
+	/// <summary>Runs the loop and prints and returns the scene the game loaded meanwhile, if any.</summary>
+	static string SvcSceneLoad(float seconds)
 	{
 		string loaded = null;
 		Action<string> onLoad = name => loaded = name;
@@ -350,6 +350,7 @@ public static partial class Jobs
 			EngineLoop.SceneLoaded -= onLoad;
 		}
 		Console.WriteLine("  scene loaded: " + (loaded ?? "(none)"));
+		return loaded;
 	}
 
 	static string SvcV(Vector3 v)

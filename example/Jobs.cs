@@ -1,5 +1,6 @@
-// The job registry: each job of ../shared/JOBS.md that runs here is a method marked [Job], in the
-// Jobs.*.cs file of its group, and the helpers below print what came back.
+// The job registry: each job the example runs (the listing it prints without arguments) is a
+// method marked [Job], in the Jobs.*.cs file of its group, and the helpers below print what came
+// back.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
-// The start: does the engine's part for one job of ../shared/JOBS.md. It loads the scene the job's
-// code lives in (Scene.cs), runs the engine loop, calls the job's start as a button, the engine or
-// another class would, with the arguments given, and prints what came back.
+// The start: does the engine's part for one job of its listing (Jobs.All). It loads the scene the
+// job's code lives in (Scene.cs), runs the engine loop, calls the job's start as a button, the
+// engine or another class would, with the arguments given, and prints what came back.
 using System;
 using System.Linq;
 using UnityEngine;
