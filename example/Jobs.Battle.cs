@@ -66,19 +66,10 @@ public static partial class Jobs
 	static void BattleSetup(string[] args)
 	{
 		Battle_Manager_Cntr bm = StartBattle(Arg(args, 0, "A,B,C,I,D"), int.Parse(Arg(args, 1, "2")));
-		Transform team = Scene.Get("Team").transform, enemies = Scene.Get("EnemyTeam").transform;
-		for (int i = 0; i < team.childCount; i++)
-		{
-			Transform t = team.GetChild(i);
-			Princess_Cntr p = t.GetComponent<Princess_Cntr>();
-			if (p != null) Console.WriteLine("  " + t.name + " type " + p.Princess_Type + " " + p.Princess_Position + " LV " + t.GetComponent<Princess>().LV + " HP " + p.HP + "/" + p.HP_MAX + " behaviour " + p.Behavior);
-		}
-		for (int i = 0; i < enemies.childCount; i++)
-		{
-			Transform t = enemies.GetChild(i);
-			Enemy_Cntr e = t.GetComponent<Enemy_Cntr>();
-			Console.WriteLine("  " + t.name + " type " + e.Enemy_Type + " " + e.Enemy_Position + " HP " + e.HP + "/" + e.HP_MAX);
-		}
+		foreach (Princess_Cntr p in BattleUnits<Princess_Cntr>("Team").Where(p => p != null))
+			Console.WriteLine("  " + p.name + " type " + p.Princess_Type + " " + p.Princess_Position + " LV " + p.GetComponent<Princess>().LV + " HP " + p.HP + "/" + p.HP_MAX + " behaviour " + p.Behavior);
+		foreach (Enemy_Cntr e in BattleUnits<Enemy_Cntr>("EnemyTeam"))
+			Console.WriteLine("  " + e.name + " type " + e.Enemy_Type + " " + e.Enemy_Position + " HP " + e.HP + "/" + e.HP_MAX);
 		Console.WriteLine("  wave " + (bm.Wave + 1) + " of " + bm.TotalWaveCount);
 		Show("CanvasPad/Stage/Txt_Stage");
 		Show("CanvasSystem/Message_Wave/Txt_Message");
@@ -93,6 +84,11 @@ public static partial class Jobs
 		gpgs.LogIn();
 		gpgs.SendBoardScore(new Hashtable { { "Score", Arg(args, 0, "1234") }, { "BoardID", Arg(args, 1, "LEADERBOARD_ID_DUNGEON_MODE_1") } });
 		Console.WriteLine("  signed in: " + gpgs.CheckLogin());
+		PrintRecordedScores();
+	}
+
+	static void PrintRecordedScores()
+	{
 		foreach (var score in PlayGamesPlatform.Instance.ReportedScores)
 			Console.WriteLine("  recorded " + score.Key + " = " + score.Value);
 	}
@@ -155,9 +151,10 @@ public static partial class Jobs
 		EngineLoop.Run(0.5f);
 	}
 
-	static float BattleDeal(Battle_Manager_Cntr bm, int slot)
+	/// <summary>Battle_Manager_Cntr's per-heroine amount, e.g. Princess_2_DealAmount for (2, "Deal").</summary>
+	static float BattleAmount(Battle_Manager_Cntr bm, int slot, string amount)
 	{
-		return (float)typeof(Battle_Manager_Cntr).GetField("Princess_" + slot + "_DealAmount").GetValue(bm);
+		return (float)typeof(Battle_Manager_Cntr).GetField("Princess_" + slot + "_" + amount + "Amount").GetValue(bm);
 	}
 
 	[Job("j20-battle-turn", "[line-up A,B,C] [slot 1] [button Attack|AttackTargetEnemy|...|skill1..skill4] [clip events Attack] [target enemy 1] a heroine's turn: her button, the clip's events, the hits")]
@@ -168,7 +165,7 @@ public static partial class Jobs
 		PrintEnemies("before");
 		HeroineTurn(slot, Arg(args, 2, "Attack"), Arg(args, 3, "Attack").Split(','), int.Parse(Arg(args, 4, "1")));
 		PrintEnemies("after");
-		Console.WriteLine("  behaviour " + Scene.Get<Princess_Cntr>("Team/Princess_" + slot).Behavior + ", deal amount " + BattleDeal(bm, slot) + ", TeamAttack_Status = " + Scene.Get<TeamControl_Manager_Cntr>("Manager/TeamControl_Manager").TeamAttack_Status);
+		Console.WriteLine("  behaviour " + Scene.Get<Princess_Cntr>("Team/Princess_" + slot).Behavior + ", deal amount " + BattleAmount(bm, slot, "Deal") + ", TeamAttack_Status = " + Scene.Get<TeamControl_Manager_Cntr>("Manager/TeamControl_Manager").TeamAttack_Status);
 	}
 
 	[Job("j21-enemy-turn", "[line-up A,B,C] [waves 2] [seconds 20] [clip events AttackStart,AttackFront,AttackEnd] the enemies act on their own: each trigger's clip events, the hits on the heroines, then the wave's last kills and the next wave (or the loss)")]
@@ -191,7 +188,7 @@ public static partial class Jobs
 			}
 		}
 		foreach (Princess_Cntr p in BattleUnits<Princess_Cntr>("Team"))
-			Console.WriteLine("  " + p.name + " type " + p.Princess_Type + " " + p.Princess_Position + " HP " + p.HP + "/" + p.HP_MAX + " " + p.Status + ", hurt amount " + typeof(Battle_Manager_Cntr).GetField(p.name + "_HurtAmount").GetValue(bm));
+			Console.WriteLine("  " + p.name + " type " + p.Princess_Type + " " + p.Princess_Position + " HP " + p.HP + "/" + p.HP_MAX + " " + p.Status + ", hurt amount " + BattleAmount(bm, p.Princess_No, "Hurt"));
 		if (bm.BattleEnd_YN == "N")
 		{
 			foreach (Enemy_Cntr e in BattleUnits<Enemy_Cntr>("EnemyTeam").Where(e => e.Status != "Die"))
@@ -261,7 +258,6 @@ public static partial class Jobs
 		Console.WriteLine("  result " + bm.BattleWinOrLoss);
 		Show("CanvasResult/DungeonResultWindow/Result/Txt_Title");
 		Prefs("Max_Damage_Mode_" + mode);
-		foreach (var score in PlayGamesPlatform.Instance.ReportedScores)
-			Console.WriteLine("  recorded " + score.Key + " = " + score.Value);
+		PrintRecordedScores();
 	}
 }
