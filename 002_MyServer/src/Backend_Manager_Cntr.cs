@@ -44,9 +44,9 @@ public class Backend_Manager_Cntr : MonoBehaviour
                 }
                 else
                 {
-                    // If login with the stored id fails, a fresh account is created and replaces
-                    // the stored id, so earlier progress on the old id is no longer reached.
-                    string ID = CreateBackendId();
+                    // If login with the stored id fails, sign-up is tried with that same id, so an
+                    // account that already exists on it is kept and its progress stays reachable.
+                    string ID = ObscuredPrefs.GetString("BackendId");
                     if (Backend.BMember.CustomSignUp(ID, ID).IsSuccess())
                     {
                         // The id is stored only after sign-up succeeds; on failure nothing is kept
@@ -96,6 +96,8 @@ public class Backend_Manager_Cntr : MonoBehaviour
         param.Add("UserData", GPGS.GetComponent<GPGS>().getDataString());
 
         bro = Backend.GameInfo.GetPrivateContents("total");
+        if (!bro.IsSuccess() || bro.GetReturnValuetoJSON() == null)
+            return state;
         
         // Exactly one row means the player already has a save, which is updated by its inDate;
         // zero rows, or any other count, leads to an insert.
