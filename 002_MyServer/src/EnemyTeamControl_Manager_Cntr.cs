@@ -324,10 +324,10 @@ public class EnemyTeamControl_Manager_Cntr : MonoBehaviour
         {
             //do nothing
         }
-        else if (EnemyTeam.transform.Find("Enemy_" + Selected_Enemy_No).GetComponent<Enemy_Cntr>().Enemy_Position.Equals("Middle"))
+        else if (EnemyTeam.transform.Find("Enemy_" + Selected_Enemy_No).GetComponent<Enemy_Cntr>().Enemy_Position.Equals("Middle") && FrontEnemy != null)
         {
-            // The neighbour in front is not null-checked here, so it must exist for a Middle or
-            // Back enemy to move left.
+            // The swap is skipped when there is no enemy in front, so the selected enemy stays
+            // where it is.
             FrontEnemy.transform.DOMoveX(PositionPoint_Enemy_2.transform.position.x, 0.5f);
             MiddleEnemy.transform.DOMoveX(PositionPoint_Enemy_1.transform.position.x, 0.5f);
 
@@ -370,7 +370,7 @@ public class EnemyTeamControl_Manager_Cntr : MonoBehaviour
                 }
             }
         }
-        else if (EnemyTeam.transform.Find("Enemy_" + Selected_Enemy_No).GetComponent<Enemy_Cntr>().Enemy_Position.Equals("Back"))
+        else if (EnemyTeam.transform.Find("Enemy_" + Selected_Enemy_No).GetComponent<Enemy_Cntr>().Enemy_Position.Equals("Back") && MiddleEnemy != null)
         {
             MiddleEnemy.transform.DOMoveX(PositionPoint_Enemy_3.transform.position.x, 0.5f);
             BackEnemy.transform.DOMoveX(PositionPoint_Enemy_2.transform.position.x, 0.5f);
