@@ -1965,6 +1965,7 @@ public partial class Enemy_Cntr : MonoBehaviour {
                 case "AA":
                     // Band 1 is taken only in the "Front" position, band 3 only away from it, and
                     // band 2 only while this enemy's PhygicsDamageUp mark is at 0.3 or below.
+                    if (Next_Action.Equals(0)) {
                     if (RandomNumber < 30) {
                         if (Enemy_Position != "Front") {
                             Next_Action = 0;
@@ -1988,6 +1989,7 @@ public partial class Enemy_Cntr : MonoBehaviour {
                         else {
                             Next_Action = 3;//힐
                         }
+                    }
                     }
                     ;
                     switch (Next_Action) {
