@@ -292,8 +292,9 @@ public partial class Enemy_Cntr : MonoBehaviour
                 }
                 // The roll falls in [0, Princesses_Cnt). With middle and back both alive, the
                 // count is 3 and each slot gets 1 in 3. With only one of them alive, the count is
-                // 2 and only cases 0 and 1 can come up.
+                // 2 and a roll of 1 goes to whichever of them is alive.
                 int RandomNumber = UnityEngine.Random.RandomRange(0, Princesses_Cnt);
+                if (RandomNumber == 1 && (TeamControl_Manager.GetComponent<TeamControl_Manager_Cntr>().MiddlePrincess == null || TeamControl_Manager.GetComponent<TeamControl_Manager_Cntr>().MiddlePrincess.GetComponent<Princess_Cntr>().HP <= 0)) RandomNumber = 2;
                 switch (RandomNumber)
                 {
                     case 0:
