@@ -13,6 +13,9 @@ using DG.Tweening;
 
 public partial class GPGS : MonoBehaviour
 {
+	// Static, as each scene has its own GPGS while realtimeSinceStartup runs from the app's start.
+	private static float cloudPlaytimeMark;
+
 	// 클라우드 저장 1단계
 	public void SaveToCloud_Step_1()
 	{
@@ -81,7 +84,9 @@ public partial class GPGS : MonoBehaviour
 			{
 				StrByte = Encoding.UTF8.GetBytes(str);
 				// 저장
-				SaveGame(game, StrByte, DateTime.Now.TimeOfDay);
+				float playtimeNow = Time.realtimeSinceStartup;
+				SaveGame(game, StrByte, game.TotalTimePlayed + TimeSpan.FromSeconds(playtimeNow - cloudPlaytimeMark));
+				cloudPlaytimeMark = playtimeNow;
 			}
 			else
 			{
@@ -101,7 +106,7 @@ public partial class GPGS : MonoBehaviour
 			builder = new SavedGameMetadataUpdate.Builder();
 
 			// UseLongestPlaytime compares this played time when two copies of the slot conflict.
-			// The played time passed in is the current time of day.
+			// The played time passed in is the stored played time plus the time played since the last save.
 			builder = builder.WithUpdatedPlayedTime(totalPlaytime).WithUpdatedDescription("Saved game at " + DateTime.Now);
 
 			SavedGameMetadataUpdate updatedMetadata = builder.Build();
@@ -115,7 +120,14 @@ public partial class GPGS : MonoBehaviour
 		if (Data_Manager_Cntr.Market != "S")
 		{
 			// 메시지
-			SMC.BattleMessage(LC.GetText("SAVE_COMPLETE"), 1.0f, "White");
+			if (status == SavedGameRequestStatus.Success)
+			{
+				SMC.BattleMessage(LC.GetText("SAVE_COMPLETE"), 1.0f, "White");
+			}
+			else
+			{
+				SMC.BattleMessage(LC.GetText("SAVE_FAIL"), 1.0f, "White");
+			}
 		}
 	}
 

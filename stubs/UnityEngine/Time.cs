@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Time: the simulated clock that EngineLoop.Frame advances by
-// EngineLoop.FrameTime each frame. deltaTime follows timeScale; unscaledTime does not. The scaled
-// time s_Time runs the engine's waits and Invokes.
+// EngineLoop.FrameTime each frame. deltaTime follows timeScale; unscaledTime and
+// realtimeSinceStartup do not. The scaled time s_Time runs the engine's waits and Invokes.
 namespace UnityEngine
 {
 	public static class Time
@@ -12,6 +12,7 @@ namespace UnityEngine
 
 		public static float deltaTime { get { return s_DeltaTime; } }
 		public static float unscaledTime { get { return (float)s_UnscaledTime; } }
+		public static float realtimeSinceStartup { get { return (float)s_UnscaledTime; } }
 
 		public static float timeScale
 		{

@@ -1,6 +1,7 @@
 // Stand-in for the Google Play Games plugin's saved-game client: saved games are kept in memory by
-// name. Opening creates an empty one the first time; a commit stores the bytes and closes the game;
-// reading needs an open game. Every call needs a signed-in player and answers at once.
+// name. Opening creates an empty one the first time; a commit stores the bytes and the played time
+// and closes the game; reading needs an open game. Every call needs a signed-in player and answers
+// at once.
 using System;
 using System.Collections.Generic;
 
@@ -61,6 +62,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
 				return;
 			}
 			game.Data = (byte[])updatedBinaryData.Clone();
+			game.TotalTimePlayed = updateForMetadata.UpdatedPlayedTime ?? game.TotalTimePlayed;
 			game.IsOpen = false;
 			callback(SavedGameRequestStatus.Success, game);
 		}

@@ -1,15 +1,20 @@
 // Stand-in for the Google Play Games plugin's SavedGameMetadataUpdate and its Builder: the game
-// builds one for each commit; the saved-game client stand-in keeps no metadata, so it carries none.
+// builds one for each commit; the saved-game client stand-in keeps only the played time.
 using System;
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
 	public struct SavedGameMetadataUpdate
 	{
+		internal TimeSpan? UpdatedPlayedTime;
+
 		public class Builder
 		{
+			TimeSpan? playedTime;
+
 			public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime)
 			{
+				playedTime = newPlayedTime;
 				return this;
 			}
 
@@ -20,7 +25,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
 
 			public SavedGameMetadataUpdate Build()
 			{
-				return new SavedGameMetadataUpdate();
+				return new SavedGameMetadataUpdate { UpdatedPlayedTime = playedTime };
 			}
 		}
 	}
