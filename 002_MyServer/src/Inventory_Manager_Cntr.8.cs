@@ -560,6 +560,7 @@ public partial class Inventory_Manager_Cntr : MonoBehaviour
             arr.Clear();
             arr.Add("Character:Princess_" + ObscuredPrefs.GetString("Start_Princess") + "|Face:Basic|Color:White|Text:" + LC.GetText("SELECT_TARGET_DUNGEON"));
             Chat_Manager.SendMessage("Say", arr);
+            GameObject.Find("CanvasMain").transform.Find("Black").GetComponent<Image>().raycastTarget = false;
 
             return;
         }
