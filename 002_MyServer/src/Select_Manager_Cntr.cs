@@ -95,8 +95,8 @@ public partial class Select_Manager_Cntr : MonoBehaviour {
     }
 
     /// <summary>
-    /// Yes on the dungeon confirm hides the map and hands control to the inventory manager's batch
-    /// screen.
+    /// Yes on the dungeon confirm closes it and runs SelectDungeon, whose key and space checks come
+    /// before the batch screen.
     /// </summary>
     public void ConfirmYes() {
         switch (OpenedWindowType) {
@@ -104,9 +104,8 @@ public partial class Select_Manager_Cntr : MonoBehaviour {
                 StartWithSelectedPrincess();
                 break;
             case "SelectDungeon":
-                SelectMap.SetActive(false);
                 CanvasSelect.transform.Find("Confirm").gameObject.SetActive(false);
-                Inventory_Manager.SendMessage("OpenBatch");
+                SelectDungeon();
                 break;
         }
     }
