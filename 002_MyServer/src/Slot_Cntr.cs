@@ -761,6 +761,15 @@ public class Slot_Cntr : MonoBehaviour {
 								// from the parsed Item, so it only holds the keys
 								// GetItemInfoByString writes.
 								ItemInfo = CompareItem.GetItemInfoByString() ; 
+
+								// The comparison panel is shared as well, so its option rows, the
+								// damage-type label and the description are hidden first.
+								for ( int idx3 = 1 ; idx3 < 6 ; idx3++ ) { 
+									ItemInfoWindow_Princess.transform.Find( "Img_Arrow_" + idx3 ).gameObject.SetActive( false ) ; 
+									ItemInfoWindow_Princess.transform.Find( "Txt_Option_" + idx3 ).gameObject.SetActive( false ) ; 
+								}
+								ItemInfoWindow_Princess.transform.Find( "Txt_DamageType" ).gameObject.SetActive( false ) ; 
+								ItemInfoWindow_Princess.transform.Find( "Txt_Desc" ).gameObject.SetActive( false ) ; 
 								string Code2 = string.Empty ; 
 								string SetNo2 = string.Empty ; 
 								string Name2 = string.Empty ; 
