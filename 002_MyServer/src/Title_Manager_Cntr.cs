@@ -477,6 +477,7 @@ public class Title_Manager_Cntr : MonoBehaviour
             else
             {
                 GameObject.Find("CanvasInv").transform.Find("Key").Find("Txt_Time").GetComponent<Text>().text = Mathf.FloorToInt(ObscuredPrefs.GetInt("KeyTime") / 60).ToString() + " : " + Mathf.FloorToInt(ObscuredPrefs.GetInt("KeyTime") % 60).ToString();
+                GameObject.Find("CanvasInv").transform.Find("Key").Find("Txt_Time").gameObject.SetActive(true);
             }
 
             GameObject.Find("CanvasInv").transform.Find("Key").Find("Txt_Key").GetComponent<Text>().text = ObscuredPrefs.GetInt("Key").ToString();
