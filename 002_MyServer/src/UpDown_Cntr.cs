@@ -31,6 +31,7 @@ public class UpDown_Cntr : MonoBehaviour
     public void Stop()
     {
         StopCoroutine("IE_Hand_Ani");
+        DG.Tweening.ShortcutExtensions.DOKill(this.transform, false);
         // A zero-duration move snaps back to the stored height at once.
         DG.Tweening.ShortcutExtensions.DOMoveY(this.transform, OriginY, 0, false);
     }
