@@ -123,6 +123,17 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void EnemyPulledPastAnEmptyMiddleSlotStaysAtTheBack()
+	{
+		Battle("A,B,C", 1, 40);
+		// The middle enemy's clip moves it back, which leaves the middle slot empty.
+		E(2).AniEvent("BackPosition");
+		E(3).Pull();
+		Assert.Equal("Back", E(3).Enemy_Position);
+		Assert.Empty(EngineLoop.Exceptions);
+	}
+
+	[Fact]
 	public void HitOnAHeroineCountsDefenceCritAndGuard()
 	{
 		Battle_Manager_Cntr bm = Battle();

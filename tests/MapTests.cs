@@ -128,6 +128,20 @@ public class MapTests
 		Assert.True(Scene.Get("CanvasSelect/SelectMap").activeSelf);
 		Assert.False(Scene.Get("CanvasInv/InvBatch").activeSelf);
 		Assert.Equal("You have no dungeon key.", Scene.Get<Text>("CanvasChat/ChatWindow/Txt_Chat").text);
+		// Yes on the map's confirm window makes the same checks.
+		sm.OpenConfirmWindow("SelectDungeon");
+		sm.ConfirmYes();
+		Assert.True(Scene.Get("CanvasSelect/SelectMap").activeSelf);
+		Assert.False(Scene.Get("CanvasInv/InvBatch").activeSelf);
+	}
+
+	[Fact]
+	public void EnterDungeonWithNoDungeonSelectedIsRefusedAndFreesTheInput()
+	{
+		MainScene();
+		Scene.Get<Inventory_Manager_Cntr>("Manager/Inventory_Manager").EnterDungeon();
+		Assert.Equal("", ObscuredPrefs.GetString("TargetScene"));
+		Assert.False(Scene.Get<Image>("CanvasMain/Black").raycastTarget);
 	}
 
 	[Fact]

@@ -217,6 +217,44 @@ public class ServicesTests
 	}
 
 	[Fact]
+	public void ServerBackup_RefusedLoginKeepsTheStoredId()
+	{
+		// The server no longer has the account: it is signed up again under the stored id.
+		Server_Manager_Cntr server = ServerWithStoredId();
+		server.SaveGameToMyServer_Step_2();
+		Assert.Equal("111111111", ObscuredPrefs.GetString("BackendId"));
+		Assert.Equal("111111111", Assert.Single(BackendServer.Tables["total"]).Owner);
+		// The account refuses the stored password: no account is made and the backup fails.
+		server = ServerWithStoredId();
+		BackendServer.Accounts["111111111"] = "changed";
+		server.SaveGameToMyServer_Step_2();
+		Assert.Empty(EngineLoop.Exceptions);
+		Assert.Equal("111111111", ObscuredPrefs.GetString("BackendId"));
+		Assert.Single(BackendServer.Accounts);
+		Assert.Equal(Scene.Get<Lang_Manager_Cntr>("Manager/Lang_Manager").GetText("FAIL_TO_SERVER_CONNECT"), Scene.Get<Text>("CanvasSystem/Message/Txt_Message").text);
+	}
+
+	static Server_Manager_Cntr ServerWithStoredId()
+	{
+		MainScene();
+		ObscuredPrefs.SetString("BackendId", "111111111");
+		return Scene.Get<Server_Manager_Cntr>("Manager/Server_Manager");
+	}
+
+	[Fact]
+	public void CloudSave_PlayedTimeGrowsByTheTimePlayed()
+	{
+		MainScene();
+		GPGS gpgs = Scene.Get<GPGS>("Manager/GPGS");
+		gpgs.SaveToCloud_Step_2();
+		StoredSavedGame game = PlayGamesPlatform.Instance.SavedGames.Values.Single();
+		TimeSpan first = game.TotalTimePlayed;
+		EngineLoop.Run(100f);
+		gpgs.SaveToCloud_Step_2();
+		Assert.Equal(100, (game.TotalTimePlayed - first).TotalSeconds, 0);
+	}
+
+	[Fact]
 	public void CloudLoad_WritesStringIntFloatRecords_IgnoresOtherTypes()
 	{
 		MainScene();
