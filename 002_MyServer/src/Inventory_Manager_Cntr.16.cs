@@ -268,7 +268,7 @@ public partial class Inventory_Manager_Cntr : MonoBehaviour
 	}
 	
 	//아이템이면서 장비타입별로 배치
-    static int ale(Item Item1, Item Item2)
+    static int CompareBySetNoDescending(Item Item1, Item Item2)
 	{
        // Returns -1 when Item1's SetNo is larger and 1 otherwise, so higher set numbers sort
        // first. Equal values never return 0, which means ties give a comparer that is inconsistent
@@ -276,14 +276,14 @@ public partial class Inventory_Manager_Cntr : MonoBehaviour
        return (Item1.SetNo).CompareTo(Item2.SetNo)>0? -1: 1;
     }
 	
-	static int alf(Item Item1, Item Item2)
+	static int CompareByTotalValueDescending(Item Item1, Item Item2)
 	{
        // Sorts by Value plus UpgradeValue, highest first. For example, 10+5 against 12+0 gives 15
        // against 12, so the first item sorts first. Equal totals return 1 both ways, like the
        // other comparers here.
        return (Item1.Value+Item1.UpgradeValue).CompareTo(Item2.Value+Item2.UpgradeValue)>0? -1: 1;
     }
-	static int alg(Item Item1, Item Item2)
+	static int CompareByType1Descending(Item Item1, Item Item2)
 	{
        // Sorts by Type1 from highest to lowest, with the same tie behaviour of never returning 0.
        return (Item1.Type1).CompareTo(Item2.Type1)>0? -1: 1;
