@@ -140,7 +140,7 @@ public static partial class Jobs
 				break;
 			case "grant":
 			case "practice":
-				// A won battle ends with the day's BattleEnd story (Battle_Manager_Cntr.3.cs:180):
+				// A won battle ends with the day's BattleEnd story (Battle_Manager_Cntr.Waves.cs:180):
 				// day 1 grants heroine B, day 9 lets the player choose whom to train.
 				StartBattle("A,B,C");
 				chat = Scene.Get<Chat_Manager_Cntr>("Manager/Chat_Manager");

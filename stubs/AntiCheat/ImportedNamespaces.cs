@@ -5,7 +5,7 @@
 
 namespace CodeStage.AntiCheat.Common
 {
-	// Imported only (Title_Manager_Cntr.cs, Inventory_Manager_Cntr.3.cs).
+	// Imported only (Title_Manager_Cntr.cs, Inventory_Manager_Cntr.Stat.cs).
 	public static class ACTkConstants
 	{
 	}
@@ -13,7 +13,7 @@ namespace CodeStage.AntiCheat.Common
 
 namespace CodeStage.AntiCheat.Storage.Caching
 {
-	// Imported only (Inventory_Manager_Cntr.3.cs).
+	// Imported only (Inventory_Manager_Cntr.Stat.cs).
 	public static class PrefsCache
 	{
 	}
@@ -21,7 +21,7 @@ namespace CodeStage.AntiCheat.Storage.Caching
 
 namespace CodeStage.AntiCheat.Utils
 {
-	// Imported only (Inventory_Manager_Cntr.3.cs).
+	// Imported only (Inventory_Manager_Cntr.Stat.cs).
 	public static class ThreadSafeRandom
 	{
 	}
