@@ -488,7 +488,7 @@ public partial class Battle_Manager_Cntr : MonoBehaviour
 	/// Every floor marker is hidden. Any marker to be shown must be turned on again after this
 	/// call.
 	/// </summary>
-	public void SettingFloorBuffMkar()
+	public void SettingFloorBuffMark()
 	{
 		BloodFloor.gameObject.SetActive (false);
 		SmokeFloor.gameObject.SetActive (false);

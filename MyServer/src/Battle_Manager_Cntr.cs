@@ -406,7 +406,7 @@ public partial class Battle_Manager_Cntr : MonoBehaviour
     HurtByFloor = FloorBuff.transform.Find("HurtByFloor").GetComponent<Image>();
 
     // These positions are taken from the editor layout before any mark is moved, and the list
-    // index gives each floor mark its place from left to right. SettingFloorBuffMkar runs only
+    // index gives each floor mark its place from left to right. SettingFloorBuffMark runs only
     // after the list is full.
     arrFloorBuffMarkPosition.Add(BloodFloor.transform.localPosition);
     arrFloorBuffMarkPosition.Add(SmokeFloor.transform.localPosition);
@@ -418,7 +418,7 @@ public partial class Battle_Manager_Cntr : MonoBehaviour
     arrFloorBuffMarkPosition.Add(HealFloor.transform.localPosition);
     arrFloorBuffMarkPosition.Add(HurtByFloor.transform.localPosition);
 
-    SettingFloorBuffMkar();
+    SettingFloorBuffMark();
 
     // 골드 스폰
     GameObject.Find("CanvasResult").transform.Find("DungeonResultWindow").Find("GetItem").Find("Reward_Gold").gameObject.SetActive(false);
