@@ -509,7 +509,7 @@ public partial class Inventory_Manager_Cntr : MonoBehaviour
 
         // Roster slots 1 to 15 are shown whether the heroine is online or not. Offline heroines
         // use the "_Off" sprite instead of being moved.
-        for (int i = 1; i < 16; i++)
+        for (int i = 1; i < Data_Manager_Cntr.InvBatchSize + 1; i++)
         {
             value = ObscuredPrefs.GetString("InvBatchPrincess_" + i);
             string[] values = value.Split('|');
