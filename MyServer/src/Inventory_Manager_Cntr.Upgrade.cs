@@ -118,7 +118,7 @@ public partial class Inventory_Manager_Cntr : MonoBehaviour
 
     public void Upgrade()
     {
-        Slot_Cntr SC = new Slot_Cntr();
+        Slot_Cntr SC;
         if(UpgradeType.Equals("Princess"))
         {
             SC = ItemInfoSlot_Princess.GetComponent<Slot_Cntr>();
