@@ -106,7 +106,8 @@ public partial class GPGS : MonoBehaviour
 			builder = new SavedGameMetadataUpdate.Builder();
 
 			// UseLongestPlaytime compares this played time when two copies of the slot conflict.
-			// The played time passed in is the stored played time plus the time played since the last save.
+			// The played time passed in is the stored played time plus the time played since the last
+			// save.
 			builder = builder.WithUpdatedPlayedTime(totalPlaytime).WithUpdatedDescription("Saved game at " + DateTime.Now);
 
 			SavedGameMetadataUpdate updatedMetadata = builder.Build();
