@@ -61,6 +61,19 @@ public class ServicesTests
 		Assert.Equal(ObscuredPrefs.GetString("BackendId"), row.Owner);
 		Assert.Contains("Int^Gold^4321*", row.Columns["UserData"]);
 		Assert.Null(Scene.Get("Manager/Server_Manager"));
+		// A player with two save rows: the backup updates one of them and the restore reads it.
+		Server_Manager_Cntr server = ServerWithStoredId();
+		BackendServer.Accounts["111111111"] = "111111111";
+		BackendServer.Tables["total"] = new List<BackendServer.Row> {
+			new BackendServer.Row { Owner = "111111111", InDate = "2024-01-01T00:00:00.000Z" },
+			new BackendServer.Row { Owner = "111111111", InDate = "2024-01-02T00:00:00.000Z" } };
+		ObscuredPrefs.SetInt("Gold", 77);
+		server.SaveGameToMyServer_Step_2();
+		Assert.Equal(2, BackendServer.Tables["total"].Count);
+		ObscuredPrefs.SetInt("Gold", 0);
+		server.LoadGameFromMyServer_Step_2();
+		EngineLoop.Run(2f);
+		Assert.Equal(77, ObscuredPrefs.GetInt("Gold"));
 	}
 
 	[Fact]

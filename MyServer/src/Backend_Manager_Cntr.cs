@@ -99,9 +99,9 @@ public class Backend_Manager_Cntr : MonoBehaviour
         if (!bro.IsSuccess() || bro.GetReturnValuetoJSON() == null)
             return state;
         
-        // Exactly one row means the player already has a save, which is updated by its inDate;
-        // zero rows, or any other count, leads to an insert.
-        if (bro.GetReturnValuetoJSON()["rows"].Count.Equals(1))
+        // Any row means the player already has a save, and the first row is updated by its
+        // inDate; only zero rows lead to an insert.
+        if (bro.GetReturnValuetoJSON()["rows"].Count > 0)
         {
             JsonData jsonD = bro.GetReturnValuetoJSON()["rows"][0];
 
@@ -139,7 +139,7 @@ public class Backend_Manager_Cntr : MonoBehaviour
 
             if (bro.GetReturnValuetoJSON() != null)
             {
-                if(bro.GetReturnValuetoJSON()["rows"].Count.Equals(1))
+                if(bro.GetReturnValuetoJSON()["rows"].Count > 0)
                 {
                     JsonData jsonD = bro.GetReturnValuetoJSON()["rows"][0];
 
